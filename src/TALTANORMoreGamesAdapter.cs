@@ -48,9 +48,8 @@ public class TALTANORMoreGamesAdapter {
 		string iconPaths =  AndroidHelper.getMoregamesManagerAndroidObject().Call<string>(_methodGetIconsPath);
 		if(iconPaths != null && iconPaths.Length > 0)
 		{
-			string[] tmpPaths = iconPaths.Split(',');
 			List<string> newPaths = new List<string>();
-			foreach(string path in tmpPaths)
+			foreach(string path in iconPaths.Split(','))
 			{
 				// Skips empty pieces from doubled or trailing commas. For example, "a.png,,b.png,"
 				// gives two entries.
