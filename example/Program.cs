@@ -19,13 +19,13 @@ MoregamesManager.smallButtonImagePath = "images/button_small.png";
 
 AdsManagerScript ads = new AdsManagerScript();
 ads.SetGameObjectName("AdsListener");
-Console.WriteLine("ShowAd(BANNER): " + ads.ShowAd(0));
+Console.WriteLine("ShowAd(BANNER): " + ads.ShowAd((int)AdType.BANNER));
 Console.WriteLine("ShowAd(1): " + ads.ShowAd(1));
-ads.SetPosition(0, 1);
+ads.SetPosition((int)AdType.BANNER, 1);
 Vector2 bannerSize = ads.GetBannerSize();
 Console.WriteLine("GetBannerSize: " + bannerSize.x + " x " + bannerSize.y);
 ads.RemoveAd(1);
-ads.RemoveAd(0);
+ads.RemoveAd((int)AdType.BANNER);
 
 AnalyticsSDKScript analytics = new AnalyticsSDKScript();
 analytics.SetDebugMode(true);

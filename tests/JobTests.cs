@@ -32,10 +32,10 @@ public class JobTests
 	{
 		AdsManagerScript ads = new AdsManagerScript();
 		ads.SetGameObjectName("AdsListener");
-		Assert.True(ads.ShowAd(0));
-		ads.SetPosition(0, 1);
+		Assert.True(ads.ShowAd((int)AdType.BANNER));
+		ads.SetPosition((int)AdType.BANNER, 1);
 		Vector2 size = ads.GetBannerSize();
-		ads.RemoveAd(0);
+		ads.RemoveAd((int)AdType.BANNER);
 		// Width in x, height in y.
 		Assert.Equal((320f, 50f), (size.x, size.y));
 		Assert.Equal(new[] { "AdsManager.setGameObjName(AdsListener)", "AdsManager.showAd(0)",
@@ -163,8 +163,8 @@ public class JobTests
 		AnalyticsSDKScript analytics = new AnalyticsSDKScript();
 		InternalSDKManagerScript device = new InternalSDKManagerScript();
 		ads.SetGameObjectName("AdsListener");
-		ads.SetPosition(0, 1);
-		ads.RemoveAd(0);
+		ads.SetPosition((int)AdType.BANNER, 1);
+		ads.RemoveAd((int)AdType.BANNER);
 		analytics.StartSession(1);
 		analytics.StartAllSessions();
 		analytics.SendEvent("play", "level_1");
@@ -183,7 +183,7 @@ public class JobTests
 		device.showMoreGames();
 		device.doNewsBlast();
 		device.endSession();
-		Assert.False(ads.ShowAd(0));
+		Assert.False(ads.ShowAd((int)AdType.BANNER));
 		Vector2 size = ads.GetBannerSize();
 		Assert.Equal((0f, 0f), (size.x, size.y));
 		Assert.True(analytics.GetDebugMode());
